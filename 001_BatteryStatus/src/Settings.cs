@@ -44,9 +44,10 @@ namespace BatteryStatus
             // Load previously saved settings
             IsolatedStorageSettings store = IsolatedStorageSettings.ApplicationSettings;
 
-            // Find returns null when no task named "Battery Status" is registered, so reading
-            // IsScheduled throws on a first run before any save has added the task.
-            toggleSwitchLiveTile.IsChecked = ScheduledActionService.Find("Battery Status").IsScheduled;
+            // Find returns null when no task named "Battery Status" is registered, as after a
+            // save with the live tile off; no task reads as the tile being off.
+            ScheduledAction liveTileTask = ScheduledActionService.Find("Battery Status");
+            toggleSwitchLiveTile.IsChecked = liveTileTask != null && liveTileTask.IsScheduled;
             // The indexer throws KeyNotFoundException if "keepHistory", "charging", "voltage",
             // "processes" or "update" were never stored, so these keys must exist before this page
             // opens.
