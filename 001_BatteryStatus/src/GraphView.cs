@@ -34,9 +34,8 @@ namespace BatteryStatus
 
         public double GetX()
         {
-            // File time ticks are narrowed to float, so nearby readings can map to the same X
-            // value.
-            return Convert.ToSingle(this.date.ToFileTimeUtc ());
+            // File time ticks as a double, which keeps nearby readings apart.
+            return this.date.ToFileTimeUtc ();
         }
 
         public double GetY()

@@ -130,8 +130,8 @@ namespace BatteryStatus
             var messagePrompt = new MessagePrompt
             {
                 Title = Localization.AppResources.reportFor + " " + intervalPicker.SelectedItem,
-                Message = Localization.AppResources.timeOnBattery + " " +  String.Format("{0:00}:{1:00}:{2:00}", reportHistory.TimeOnBattery.Hours, reportHistory.TimeOnBattery.Minutes, reportHistory.TimeOnBattery.Seconds) +
-                        "\n" + Localization.AppResources.timeCharging + " " + String.Format("{0:00}:{1:00}:{2:00}", reportHistory.TimeOnCharge.Hours, reportHistory.TimeOnCharge.Minutes, reportHistory.TimeOnCharge.Seconds)
+                Message = Localization.AppResources.timeOnBattery + " " +  String.Format("{0:00}:{1:00}:{2:00}", (int)reportHistory.TimeOnBattery.TotalHours, reportHistory.TimeOnBattery.Minutes, reportHistory.TimeOnBattery.Seconds) +
+                        "\n" + Localization.AppResources.timeCharging + " " + String.Format("{0:00}:{1:00}:{2:00}", (int)reportHistory.TimeOnCharge.TotalHours, reportHistory.TimeOnCharge.Minutes, reportHistory.TimeOnCharge.Seconds)
             };
             messagePrompt.Show();
         }
