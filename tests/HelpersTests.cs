@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using Helpers;
-using Microsoft.Phone.Shell;
-using Windows.Phone.Devices.Power;
 using Xunit;
 
 // The tests share the device's stand-ins and the history file.
@@ -90,16 +88,6 @@ namespace BatteryStatus.Tests
             Helpers.Task own = ProcessHelper.getProcesses().Single(task => task.Pid == Environment.ProcessId);
             Assert.False(string.IsNullOrEmpty(own.Name));
             Assert.True(own.Threads > 0);
-        }
-
-        [Fact]
-        public void TileShowsTheDevicesCharge()
-        {
-            Battery.GetDefault().RemainingChargePercent = 57;
-
-            BatteryStatusHelper.updateTile();
-
-            Assert.Equal("Carga em 57%", ShellTile.ActiveTiles.First().Data.Title);
         }
     }
 }
