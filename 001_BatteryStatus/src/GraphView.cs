@@ -93,9 +93,8 @@ namespace BatteryStatus
 
         public string GetYText(double y)
         {
-            // The added 0.05 shifts the label up before one-decimal formatting, e.g. 1.23 shows as
-            // "1.3".
-            return string.Format("{0:0.0}",(y+0.05) );
+            // One-decimal formatting rounds to the nearest tenth, e.g. 1.23 shows as "1.2".
+            return string.Format("{0:0.0}",y );
         }
     }
 }

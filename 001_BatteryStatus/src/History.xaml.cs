@@ -293,9 +293,8 @@ namespace BatteryStatus
                     }
                 }
 
-                // An interval with no records leaves the previous graph data on screen.
-                if (dataList.Count > 0)
-                    graph1.GraphData = dataList;
+                // An interval with no records clears the graph.
+                graph1.GraphData = dataList;
             }
 
             

@@ -29,8 +29,7 @@ namespace BatteryStatus
         public MainPage()
         {
             InitializeComponent();
-            // Charge text is set only at construction; OnNavigatedTo refreshes voltage and
-            // charging state but not this.
+            // OnNavigatedTo sets the charge again on each arrival, with voltage and charging state.
             textBlockPercent.Text = BatteryStatusHelper.getCharge() + "%";
 
             // initialize the appbar.
@@ -134,7 +133,16 @@ namespace BatteryStatus
             {
                 ScheduledActionService.Remove("Battery Status");
             }
-            ScheduledActionService.Add(periodicTask);
+            // Add throws when the user has turned background tasks off for the app or the phone's
+            // agent limit is reached; the app then runs without the task, and Settings shows the
+            // live tile off.
+            try
+            {
+                ScheduledActionService.Add(periodicTask);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         #region Menu Button Clicks
@@ -188,6 +196,7 @@ namespace BatteryStatus
         protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
         {
             IsolatedStorageSettings settings = IsolatedStorageSettings.ApplicationSettings;
+            textBlockPercent.Text = BatteryStatusHelper.getCharge() + "%";
             Boolean buttonExists = false;
             Boolean taskButtonExists = false;
 

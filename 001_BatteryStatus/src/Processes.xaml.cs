@@ -81,9 +81,17 @@ namespace BatteryStatus
         /// <param name="e"></param>
         public void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // On an error from getProcesses, the list and progress bar are left as they are.
+            // On an error from getProcesses, the bar stops and the same prompt as the
+            // constructor's shows the error.
             if (e.Error != null)
             {
+                this.performanceProgressBar.Visibility = Visibility.Collapsed;
+                this.performanceProgressBar.IsIndeterminate = false;
+                MessagePrompt messagePrompt = new MessagePrompt();
+                messagePrompt.Title = AppResources.sorry;
+                messagePrompt.Message = AppResources.taskViewerError;
+                messagePrompt.Completed += new EventHandler<PopUpEventArgs<string, PopUpResult>>(messagePrompt_Completed);
+                messagePrompt.Show();
                 return;
             }
 

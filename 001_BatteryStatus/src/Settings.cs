@@ -156,13 +156,21 @@ namespace BatteryStatus
                     ScheduledActionService.Remove("Battery Status");
                 }
 
-                ScheduledActionService.Add(task);
+                // Add throws when background tasks are off for the app or the agent limit is
+                // reached; the settings are still saved, and the tile then reads as off.
+                try
+                {
+                    ScheduledActionService.Add(task);
 
-                // The 10 minute interval is produced by asking the scheduler to run the agent
-                // again after 10 minutes; the 30 minute choice relies on the normal periodic
-                // schedule.
-                if (radioButton10Min.IsChecked == true)
-                    ScheduledActionService.LaunchForTest("Battery Status", TimeSpan.FromMinutes(10));
+                    // The 10 minute interval is produced by asking the scheduler to run the agent
+                    // again after 10 minutes; the 30 minute choice relies on the normal periodic
+                    // schedule.
+                    if (radioButton10Min.IsChecked == true)
+                        ScheduledActionService.LaunchForTest("Battery Status", TimeSpan.FromMinutes(10));
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
             else
             {
