@@ -29,8 +29,7 @@ namespace BatteryStatus
         public MainPage()
         {
             InitializeComponent();
-            // OnNavigatedTo sets the charge again on each arrival, with voltage and charging state.
-            textBlockPercent.Text = BatteryStatusHelper.getCharge() + "%";
+            // OnNavigatedTo sets the charge on each arrival, with voltage and charging state.
 
             // initialize the appbar.
             ApplicationBar = new ApplicationBar();
