@@ -49,7 +49,7 @@ namespace BatteryStatus
             ApplicationBar.IsMenuEnabled = true;
 
             // Init Graph
-            graph1.cusomGraphHeight = 100; 
+            graph1.customGraphHeight = 100; 
 
             // GraphType Button
             ApplicationBarIconButton graphTypeButton = new ApplicationBarIconButton(new Uri("/Images/chartV.png", UriKind.Relative));
@@ -270,7 +270,7 @@ namespace BatteryStatus
                 {
                     // The vertical scale is 0..100 for percent and 0..5000 for voltage, matching
                     // the values plotted.
-                    graph1.cusomGraphHeight = 100;
+                    graph1.customGraphHeight = 100;
                     foreach (HistoryStore item in historyList)
                     {
                         if (item.Date >= firstDate && item.Date < lastDate)
@@ -283,7 +283,7 @@ namespace BatteryStatus
                 }
                 else
                 {
-                    graph1.cusomGraphHeight = 5000;
+                    graph1.customGraphHeight = 5000;
                     foreach (HistoryStore item in historyList)
                     {
                         if (item.Date >= firstDate && item.Date < lastDate)

@@ -22,7 +22,7 @@ namespace BatteryStatus.GraphControl
 
         public Graph()
         {
-            cusomGraphHeight = 100;
+            customGraphHeight = 100;
             // History changes the size on a turn of the phone.
             SizeChanged += Graph_SizeChanged;
         }
@@ -30,7 +30,7 @@ namespace BatteryStatus.GraphControl
         /// <summary>
         /// The top of the vertical scale.
         /// </summary>
-        public double cusomGraphHeight { get; set; }
+        public double customGraphHeight { get; set; }
 
         /// <summary>
         /// Setting the data draws it.
@@ -77,13 +77,13 @@ namespace BatteryStatus.GraphControl
             foreach (IGraphData point in points)
             {
                 line.Points.Add(new Point(labelWidth + (point.GetX() - minX) / rangeX * width,
-                                          height - point.GetY() / cusomGraphHeight * height));
+                                          height - point.GetY() / customGraphHeight * height));
             }
             Children.Add(line);
 
             for (int i = 0; i <= labelSteps; i++)
             {
-                addLabel(points[0].GetYText(cusomGraphHeight * i / labelSteps), 0, height - height * i / labelSteps - 10, foreground);
+                addLabel(points[0].GetYText(customGraphHeight * i / labelSteps), 0, height - height * i / labelSteps - 10, foreground);
                 addLabel(points[0].GetXText(minX + rangeX * i / labelSteps), labelWidth + width * i / labelSteps - 20, height + 2, foreground);
             }
         }
